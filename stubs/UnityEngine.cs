@@ -1,5 +1,4 @@
-// Plain stand-in for the Unity engine, which is not on these machines: only the members that the
-// scripts and the example call. No frame loop, physics step or drawing.
+// Plain stand-in for the Unity engine: only the members the scripts and the example call.
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -17,15 +16,11 @@ public struct Quaternion {
     public static Quaternion identity => new();
 
     // Nothing is drawn, so the turn is not kept.
-    public static Quaternion Euler(float x, float y, float z) {
-        return identity;
-    }
+    public static Quaternion Euler(float x, float y, float z) => identity;
 }
 
 public static class Random {
-    public static float Range(float min, float max) {
-        return min + (float)System.Random.Shared.NextDouble() * (max - min);
-    }
+    public static float Range(float min, float max) => min + System.Random.Shared.NextSingle() * (max - min);
 }
 
 public class Transform {
@@ -33,19 +28,14 @@ public class Transform {
 }
 
 public class Object {
-    // The live objects, in the order made.
     public static List<GameObject> scene = new();
 
-    public static void Destroy(GameObject obj) {
-        scene.Remove(obj);
-    }
+    public static void Destroy(GameObject obj) => scene.Remove(obj);
 
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation) {
         GameObject copy = new();
         copy.transform.position = position;
-        foreach (MonoBehaviour component in original.components) {
-            copy.AddComponent((MonoBehaviour)component.MemberwiseClone());
-        }
+        original.components.ForEach(component => copy.AddComponent((MonoBehaviour)component.MemberwiseClone()));
         return copy;
     }
 }
@@ -55,18 +45,14 @@ public class MonoBehaviour : Object {
     public Transform transform => gameObject.transform;
 }
 
-// Of unit mass: an impulse adds straight to the velocity.
+// Of unit mass.
 public class Rigidbody2D : MonoBehaviour {
     public Vector2 velocity;
     public float angularVelocity;
 
-    public void AddForce(Vector2 force, ForceMode2D mode) {
-        velocity = new Vector2(velocity.x + force.x, velocity.y + force.y);
-    }
+    public void AddForce(Vector2 force, ForceMode2D mode) => velocity = new Vector2(velocity.x + force.x, velocity.y + force.y);
 
-    public void AddTorque(float torque, ForceMode2D mode) {
-        angularVelocity += torque;
-    }
+    public void AddTorque(float torque, ForceMode2D mode) => angularVelocity += torque;
 }
 
 public class GameObject : Object {
@@ -74,13 +60,9 @@ public class GameObject : Object {
     public Transform transform = new();
     internal List<MonoBehaviour> components = new();
 
-    public GameObject() {
-        scene.Add(this);
-    }
+    public GameObject() => scene.Add(this);
 
-    public T GetComponent<T>() where T : MonoBehaviour {
-        return (T)components.Find(component => component is T);
-    }
+    public T GetComponent<T>() where T : MonoBehaviour => (T)components.Find(component => component is T);
 
     public T AddComponent<T>(T component) where T : MonoBehaviour {
         component.gameObject = this;
@@ -89,13 +71,8 @@ public class GameObject : Object {
         return component;
     }
 
-    public void SendMessage(string name, object value) {
-        foreach (MonoBehaviour component in components) {
-            Call(component, name, value);
-        }
-    }
+    public void SendMessage(string name, object value) => components.ForEach(component => Call(component, name, value));
 
-    static void Call(MonoBehaviour component, string name, params object[] args) {
+    static void Call(MonoBehaviour component, string name, params object[] args) =>
         component.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, args);
-    }
 }
