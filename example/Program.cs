@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public class Program {
@@ -14,14 +15,12 @@ public class Program {
         return fruit;
     }
 
+    public static List<Vector2?> Velocities() =>
+        Object.scene.ConvertAll(obj => obj.GetComponent<Rigidbody2D>()?.velocity).FindAll(velocity => velocity.HasValue);
+
     static void Main() {
         Scene().SendMessage("OnCollisionEnter2D", new Collision2D(new GameObject { tag = "Line" }));
         System.Console.WriteLine($"score {ScoreManager.instance.score}");
-        foreach (GameObject obj in Object.scene) {
-            Rigidbody2D body = obj.GetComponent<Rigidbody2D>();
-            if (body != null) {
-                System.Console.WriteLine(body.velocity);
-            }
-        }
+        Velocities().ForEach(velocity => System.Console.WriteLine(velocity));
     }
 }
